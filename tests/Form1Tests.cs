@@ -141,7 +141,7 @@ namespace MyDesktopOrganizer.Tests
                 Assert.Equal(2, Find<ComboBox>(form, "comboBox_FolderNameMatrix").SelectedIndex);
             }
         }
-    
+
         private Form1 StartWithArchive(string mode, string extensions, string ruleFolder)
         {
             var form = Start();
