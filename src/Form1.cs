@@ -380,14 +380,14 @@ namespace MyDesktopOrganizer
             var lastSunday = GetLastSundaysDate();
 
             // The archive folder is created before it is opened, so pressing Open also creates it.
-            Process.Start(GetWeeklyFolderCopyPath(lastSunday));
+            Process.Start("explorer", "\"" + GetWeeklyFolderCopyPath(lastSunday) + "\"");
         }
         private void openFolderPathToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (olv_Main.SelectedObject != null)
             {
                 Extensions selectedObject = (Extensions)olv_Main.SelectedObject;
-                Process.Start(selectedObject.FolderPath);
+                Process.Start("explorer", "\"" + selectedObject.FolderPath + "\"");
             }
         }
 
