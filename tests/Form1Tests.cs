@@ -210,6 +210,17 @@ namespace MyDesktopOrganizer.Tests
             Assert.True(quitting.IsDisposed);
         }
 
+        [Fact]
+        public void OpenCreatesTheWeeklyFolderAndHandsItToExplorer()
+        {
+            using (var form = StartWithArchive("radioButton_CreateCopies", "txt", Path.Combine(root, "texts")))
+            {
+                Click(form, "button_OpenDesktopFolderName");
+
+                Assert.True(Directory.Exists(Path.Combine(root, "archive", "Desktop - " + LastButOneSunday().ToString("yyyy-MM-dd"))));
+            }
+        }
+
         /// <summary>
         /// Presses Create / Edit Schedule and cancels the modal dialog from a timer; returns what
         /// the dialog showed.
