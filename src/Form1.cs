@@ -424,7 +424,7 @@ namespace MyDesktopOrganizer
                 };
 
                 // Create the task
-                task = TaskService.Instance.AddTask("MyDesktopOrganizer", trigger, new ExecAction(path, arguments, null));
+                task = TaskService.Instance.AddTask(taskName, trigger, new ExecAction(path, arguments, null));
 
                 TaskEditDialog tsed = new TaskEditDialog();
                 tsed.Editable = true;
