@@ -19,7 +19,6 @@ namespace MyDesktopOrganizer
     {
         private readonly string[] _args;  // store the args
 
-        // in Form1 class fields
         private List<Extensions> extensionList = new List<Extensions>();
         string appFolder;
         string ExtensionsConfigIniFile;
