@@ -153,13 +153,13 @@ namespace MyDesktopOrganizer
             DateTime currentDate = DateTime.Today;
 
             // Go back one week
-            DateTime lastWeekSunday = currentDate.AddDays(-7);
+            DateTime oneWeekAgo = currentDate.AddDays(-7);
 
             // Calculate the offset required to get to the last Sunday
-            int offset = (int)lastWeekSunday.DayOfWeek;
+            int offset = (int)oneWeekAgo.DayOfWeek;
 
             // Subtract the offset to get to the last Sunday
-            return lastWeekSunday.AddDays(-offset);
+            return oneWeekAgo.AddDays(-offset);
         }
 
         /// <summary>
