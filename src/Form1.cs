@@ -39,7 +39,7 @@ namespace MyDesktopOrganizer
             string sourceFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             DateTime lastSundaysDate = GetLastSundaysDate();
 
-            var recentFilesInDirectory = new List<string>();
+            var oldFilesInDirectory = new List<string>();
             int filesMoved = 0;
 
             foreach (var FEMPair in extensionList)
@@ -53,12 +53,12 @@ namespace MyDesktopOrganizer
                 // Only top-level desktop files whose last write is strictly before that cutoff
                 // qualify. The desktop is re-read for every rule, so when two rules share an
                 // extension, the first rule moves the file and the later one no longer sees it.
-                var recentFilesWithExtension = Directory.GetFiles(sourceFolderPath)
+                var oldFilesWithExtension = Directory.GetFiles(sourceFolderPath)
                     .Where(f => File.GetLastWriteTime(f) < lastSundaysDate && splitExtensions.Any(ext => Path.GetExtension(f)?.ToLower() == ext)).ToList();
 
-                recentFilesInDirectory.Clear();
-                recentFilesInDirectory.AddRange(recentFilesWithExtension);
-                recentFilesInDirectory = recentFilesInDirectory.Distinct().ToList();
+                oldFilesInDirectory.Clear();
+                oldFilesInDirectory.AddRange(oldFilesWithExtension);
+                oldFilesInDirectory = oldFilesInDirectory.Distinct().ToList();
 
                 // With neither radio button checked, neither branch below runs and nothing is
                 // moved. The designer checks neither one, so a mode must come from the user or
@@ -70,7 +70,7 @@ namespace MyDesktopOrganizer
                 // Move files based on user preference
                 if (radioButton_CreateCopies.Checked)
                 {
-                    foreach (string file in recentFilesInDirectory)
+                    foreach (string file in oldFilesInDirectory)
                     {
                         try
                         {
@@ -108,7 +108,7 @@ namespace MyDesktopOrganizer
                 }
                 else if (radioButton_CreateLinks.Checked)
                 {
-                    foreach (string file in recentFilesInDirectory)
+                    foreach (string file in oldFilesInDirectory)
                     {
                         try
                         {
