@@ -42,11 +42,11 @@ namespace MyDesktopOrganizer
             var oldFilesInDirectory = new List<string>();
             int filesMoved = 0;
 
-            foreach (var FEMPair in extensionList)
+            foreach (var extension in extensionList)
             {
                 // Each ';' segment is lowercased and given a leading dot, so "PDF;.docx" matches
                 // ".pdf" and ".docx" in any case.
-                var splitExtensions = FEMPair.ExtensionName
+                var splitExtensions = extension.ExtensionName
                     .Split(';') // Split by ';'
                     .Select(ext => ext.StartsWith(".") ? ext.ToLower() : "." + ext.ToLower()).ToList(); // Ensure starting with '.'
 
@@ -90,11 +90,11 @@ namespace MyDesktopOrganizer
                             // File.Move throws if the target exists, so a same-named file in the
                             // rule's folder is replaced. The copy above must come first because
                             // the move removes the desktop source.
-                            if (File.Exists(Path.Combine(FEMPair.FolderPath, fileName)))
+                            if (File.Exists(Path.Combine(extension.FolderPath, fileName)))
                             {
-                                File.Delete(Path.Combine(FEMPair.FolderPath, fileName));
+                                File.Delete(Path.Combine(extension.FolderPath, fileName));
                             }
-                            File.Move(file, Path.Combine(FEMPair.FolderPath, fileName));
+                            File.Move(file, Path.Combine(extension.FolderPath, fileName));
                         }
                         catch
                         {
@@ -119,11 +119,11 @@ namespace MyDesktopOrganizer
                             if (isWeeklyFolder && File.Exists(Path.Combine(weeklyFolderCopyPath, fileName)))
                                 continue;
 
-                            if (File.Exists(Path.Combine(FEMPair.FolderPath, fileName)))
+                            if (File.Exists(Path.Combine(extension.FolderPath, fileName)))
                             {
-                                File.Delete(Path.Combine(FEMPair.FolderPath, fileName));
+                                File.Delete(Path.Combine(extension.FolderPath, fileName));
                             }
-                            string newPath = Path.Combine(FEMPair.FolderPath, fileName);
+                            string newPath = Path.Combine(extension.FolderPath, fileName);
                             File.Move(file, newPath);
                             // The shortcut is made after the move. If it fails, the file is
                             // already moved but not counted.
